@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class destroyThisTimed : MonoBehaviour {
+    public destroyThisTimed() => this.destroyTime = 5;
+    /// <summary>
+    /// Removes the whole object destroyTime seconds after Start, five by default.
+    /// </summary>
+    public void Start() => global::UnityEngine.Object.Destroy((global::UnityEngine.Object)this.gameObject, this.destroyTime);
+    public void Update() { }
+    public void Main() { }
+}
