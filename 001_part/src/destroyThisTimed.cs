@@ -3,6 +3,7 @@ using UnityEngine;
 
 [Serializable]
 public partial class destroyThisTimed : MonoBehaviour {
+    public float destroyTime;
     public destroyThisTimed() => this.destroyTime = 5;
     /// <summary>
     /// Removes the whole object destroyTime seconds after Start, five by default.

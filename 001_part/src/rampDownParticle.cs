@@ -3,6 +3,8 @@ using UnityEngine;
 
 [Serializable]
 public partial class rampDownParticle : MonoBehaviour {
+    public float delayTime, delayPlusTime, rampDownTime;
+    private float origMinEmission, origMaxEmission;
     public rampDownParticle() => this.rampDownTime = 1;
     public void Start() {
         this.origMinEmission = this.particleEmitter.minEmission;
