@@ -4,7 +4,7 @@ using Xunit;
 // The scripts keep static state and tests read the console.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class PartTests
+public class ParticleEffectTests
 {
     [Fact]
     public void DestroyThisTimedRemovesItsObjectFiveSecondsAfterStart()
