@@ -8,7 +8,7 @@ public partial class destroyThisTimed : MonoBehaviour {
     /// <summary>
     /// Removes the whole object destroyTime seconds after Start, five by default.
     /// </summary>
-    public void Start() => global::UnityEngine.Object.Destroy((global::UnityEngine.Object)this.gameObject, this.destroyTime);
+    public void Start() => Destroy(this.gameObject, this.destroyTime);
     public void Update() { }
     public void Main() { }
 }
