@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class destroyThisTimed : MonoBehaviour {
+public class destroyThisTimed : MonoBehaviour {
     public float destroyTime;
     public destroyThisTimed() => this.destroyTime = 5;
     /// <summary>

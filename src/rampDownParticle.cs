@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class rampDownParticle : MonoBehaviour {
+public class rampDownParticle : MonoBehaviour {
     public float delayTime, delayPlusTime, rampDownTime;
     private float origMinEmission, origMaxEmission;
     public rampDownParticle() => this.rampDownTime = 1;
